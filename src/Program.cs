@@ -1,0 +1,5 @@
+internal static class Program {
+	private static void Main() {
+		_SmallBasicProgram._Main();
+	}
+}
