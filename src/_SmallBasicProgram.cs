@@ -58,7 +58,7 @@ internal sealed class _SmallBasicProgram {
 			number = Microsoft.SmallBasic.Library.TextWindow.Read();
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"a number betweem 1 and 1000");
 			num = Microsoft.SmallBasic.Library.TextWindow.Read();
-			Microsoft.SmallBasic.Library.TextWindow.WriteLine(num - number);
+			Microsoft.SmallBasic.Library.TextWindow.WriteLine(number - num);
 		}
 		buttonclicked = Microsoft.SmallBasic.Library.Controls.LastClickedButton;
 		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(buttonclicked == divide)) {
@@ -66,8 +66,8 @@ internal sealed class _SmallBasicProgram {
 			number = Microsoft.SmallBasic.Library.TextWindow.Read();
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"a number betweem 1 and 1000");
 			num = Microsoft.SmallBasic.Library.TextWindow.Read();
-			// The first entered value is divided by the second, while subtraction below takes the
-			// second minus the first. With 10 then 2, divide prints 5 and minus prints -8.
+			// The first entered value is divided by the second, as subtraction above takes the
+			// first minus the second. With 10 then 2, divide prints 5 and minus prints 8.
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine(number / num);
 		}
 		buttonclicked = Microsoft.SmallBasic.Library.Controls.LastClickedButton;
