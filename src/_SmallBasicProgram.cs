@@ -2,7 +2,7 @@ using Microsoft.SmallBasic.Library;
 
 internal sealed class _SmallBasicProgram {
 	private static Microsoft.SmallBasic.Library.Primitive imagepath;
-	private static Microsoft.SmallBasic.Library.Primitive @add;
+	private static Microsoft.SmallBasic.Library.Primitive add;
 	private static Microsoft.SmallBasic.Library.Primitive minus;
 	private static Microsoft.SmallBasic.Library.Primitive divide;
 	private static Microsoft.SmallBasic.Library.Primitive times;
@@ -19,13 +19,13 @@ internal sealed class _SmallBasicProgram {
 		Microsoft.SmallBasic.Library.Shapes.AddImage(imagepath);
 		// The buttons share x = 50 and sit 30 pixels apart vertically, at y = 100, 130, 160 and
 		// 190.
-		@add = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)" + ", (Microsoft.SmallBasic.Library.Primitive)50d, (Microsoft.SmallBasic.Library.Primitive)100d);
+		add = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)" + ", (Microsoft.SmallBasic.Library.Primitive)50d, (Microsoft.SmallBasic.Library.Primitive)100d);
 		minus = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)" - ", (Microsoft.SmallBasic.Library.Primitive)50d, (Microsoft.SmallBasic.Library.Primitive)130d);
 		divide = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)" ÷ ", (Microsoft.SmallBasic.Library.Primitive)50d, (Microsoft.SmallBasic.Library.Primitive)160d);
 		times = Microsoft.SmallBasic.Library.Controls.AddButton((Microsoft.SmallBasic.Library.Primitive)" x ", (Microsoft.SmallBasic.Library.Primitive)50d, (Microsoft.SmallBasic.Library.Primitive)190d);
 		// The handler is attached only after all four buttons exist, because it compares against
 		// those fields.
-		Microsoft.SmallBasic.Library.Controls.ButtonClicked += new Microsoft.SmallBasic.Library.SmallBasicCallback(onbuttonclicked);
+		Microsoft.SmallBasic.Library.Controls.ButtonClicked += onbuttonclicked;
 		// This keeps the program alive after _Main finishes, so button clicks still reach
 		// onbuttonclicked.
 		Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
@@ -33,7 +33,7 @@ internal sealed class _SmallBasicProgram {
 	}
 	internal static void onbuttonclicked() {
 		buttonclicked = Microsoft.SmallBasic.Library.Controls.LastClickedButton;
-		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(buttonclicked == @add)) {
+		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(buttonclicked == add)) {
 			Microsoft.SmallBasic.Library.TextWindow.WriteLine((Microsoft.SmallBasic.Library.Primitive)"a number betweem 1 and 1000");
 			// TextWindow.Read blocks until a line is entered, and the 1 to 1000 range in the
 			// prompt is never checked.
